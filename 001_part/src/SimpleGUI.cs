@@ -461,7 +461,7 @@ void Start ()
 							if(tiphint)
 							{
 							
-							tips = Random.Range (0, 1);
+							tips = Random.Range (0, 2);
 							tiphint = false;
 							}
 						if (tips == 0) 
@@ -480,7 +480,7 @@ void Start ()
 					{
 							if(tiphint)
 							{
-							tips = Random.Range (0, 1);
+							tips = Random.Range (0, 2);
 							tiphint = false;
 							}
 								if (tips == 0) 
@@ -499,7 +499,7 @@ void Start ()
 					{
 							if(tiphint)
 						{
-							tips = Random.Range (0, 1);
+							tips = Random.Range (0, 2);
 							tiphint = false;
 						}
 						if (tips == 0) 
@@ -520,7 +520,7 @@ void Start ()
 						if (tiphint) 
 						{
 
-							tips = Random.Range (0, 1);
+							tips = Random.Range (0, 2);
 							tiphint = false;
 						}
 						if (tips == 0) 
@@ -540,7 +540,7 @@ void Start ()
 						if (tiphint) 
 						{
 
-							tips = Random.Range (0, 1);
+							tips = Random.Range (0, 2);
 							tiphint = false;
 						}
 						if (tips == 0) 
@@ -559,7 +559,7 @@ void Start ()
 					{
 						if (tiphint)
 						{
-							tips = Random.Range (0, 1);
+							tips = Random.Range (0, 2);
 							tiphint = false;
 						} 
 						if (tips == 0) 
@@ -577,7 +577,7 @@ void Start ()
 					{
 						if (tiphint)
 						{
-							tips = Random.Range (0, 1);
+							tips = Random.Range (0, 2);
 							tiphint = false;
 						}
 						if (tips == 0) 
@@ -594,7 +594,7 @@ void Start ()
 
 					if (PlayerPrefs.GetInt ("Mission") == 9) {
 						if (tiphint) {
-							tips = Random.Range (0, 1);
+							tips = Random.Range (0, 2);
 							tiphint = false;
 						} 
 						if (tips == 0)

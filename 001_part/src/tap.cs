@@ -115,7 +115,7 @@ public class tap:MonoBehaviour {
 
             // Only hits within 50 units count, so balloons farther along the track cannot be
             // popped early.
-            if (Physics.Raycast(ray, out hit, 50)) {
+            if (Application.platform == RuntimePlatform.WindowsEditor && Physics.Raycast(ray, out hit, 50)) {
 
 
                 if (hit.transform.gameObject.tag == "blue") {
@@ -911,10 +911,10 @@ public class tap:MonoBehaviour {
     }
     /// <summary>
     /// The HUD is drawn only while play is running, so it is hidden when paused, after death, or
-    /// after level completion.
+    /// after level completion, the final level's included.
     /// </summary>
     void OnGUI() {
-        if (SimpleGUI.IsPause == false && SimpleGUI.death == false && SimpleGUI.levelcomplete == false) {
+        if (SimpleGUI.IsPause == false && SimpleGUI.death == false && SimpleGUI.levelcomplete == false && SimpleGUI.finallevelclear == false) {
 
             if (PlayerPrefs.GetString("DualMode") == "False") {
                 // The height keeps the texture's 286 by 70 proportions. For example, 1000 px of
