@@ -395,7 +395,6 @@ namespace UnityEngine
             if (click.HasValue)
             {
                 repaint = false;
-                mouse = click.Value;
                 foreach (MonoBehaviour b in live)
                 {
                     Send(b, "OnGUI");
