@@ -232,7 +232,7 @@ namespace UnityEngine
 
         static bool Runs(MonoBehaviour b)
         {
-            return b.enabled && !b.gameObject.destroyed && b.gameObject.activeInHierarchy;
+            return b.enabled && b.gameObject.activeInHierarchy;
         }
 
         // Awake on every component of an active object that has not had it; root null means the scene.
@@ -259,13 +259,13 @@ namespace UnityEngine
 
         internal static List<Collider> Colliders()
         {
-            return objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<Collider>()).Where(c => c != null).ToList();
+            return SceneObjects().Select(o => o.GetComponent<Collider>()).Where(c => c != null).ToList();
         }
 
         // Moves the ride, then sends OnCollisionEnter for every pair of spheres that started to overlap.
         static void Collide()
         {
-            foreach (Animation a in objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<Animation>()).Where(a => a != null && a.enabled))
+            foreach (Animation a in SceneObjects().Select(o => o.GetComponent<Animation>()).Where(a => a != null && a.enabled))
             {
                 a.transform.position = a.transform.position + a.velocity * Time.deltaTime;
             }
