@@ -65,6 +65,18 @@ static class Program
                 Engine.Touch(Number(word[1]), Number(word[2]), int.Parse(word[3]));
                 Engine.Frame();
                 break;
+            case "look":
+                Camera head = GameObject.Find("RCamera")?.GetComponent<Camera>();
+                if (head == null)
+                {
+                    Console.WriteLine("no dual rig (RCamera) in the scene");
+                }
+                else
+                {
+                    Engine.Look(head, Number(word[1]), Number(word[2]));
+                }
+                Engine.Frame();
+                break;
             case "call":
                 Call(line.Substring(5, line.LastIndexOf(' ') - 5), word[word.Length - 1]);
                 break;
@@ -72,9 +84,10 @@ static class Program
                 Engine.LastScreen.ForEach(Console.WriteLine);
                 break;
             case "objects":
+                Camera view = Camera.main ?? GameObject.Find("RCamera")?.GetComponent<Camera>();
                 foreach (GameObject o in Engine.SceneObjects())
                 {
-                    Vector2? p = Engine.ScreenPoint(o.transform.position);
+                    Vector2? p = Engine.ScreenPoint(o.transform.position, view);
                     Console.WriteLine(o.name + " [" + o.tag + "]" + (p.HasValue ? FormattableString.Invariant($" {p.Value.x:0} {p.Value.y:0}") : ""));
                 }
                 break;

@@ -60,12 +60,19 @@ public class LevelTests
     }
 
     [Fact]
-    public void InDualModeTheCrosshairPopsWhatIsOnTheCentreLine()
+    public void InDualModeTheCrosshairPopsWhatIsOnTheCentreLineThenWhereTheHeadTurns()
     {
         Level(1, "True");
         Wait(0.2f);
         Assert.Equal(3, tap.count);
         Assert.DoesNotContain(Engine.SceneObjects(), o => o.name == "balloon" && o.transform.position.x == 0f);
+        Camera head = GameObject.Find("RCamera").GetComponent<Camera>();
+        GameObject target = Tagged("yellow")[1];
+        Vector2 p = Engine.ScreenPoint(target.transform.position, head).Value;
+        Engine.Look(head, p.x, p.y);
+        Wait(0.2f);
+        Assert.False(Alive(target));
+        Assert.Equal(4, tap.count);
     }
 
     [Theory]

@@ -164,10 +164,11 @@ namespace UnityEngine
             return objects.Where(o => o.activeInHierarchy).ToList();
         }
 
-        // Where the main camera shows a point, in GUI pixels; null behind the camera or with no camera.
-        public static Vector2? ScreenPoint(Vector3 world)
+        // Where the camera (the main camera unless given) shows a point looking straight ahead, in GUI
+        // pixels; null behind the camera or with no camera.
+        public static Vector2? ScreenPoint(Vector3 world, Camera camera = null)
         {
-            Camera camera = Camera.main;
+            camera = camera ?? Camera.main;
             if (camera == null)
             {
                 return null;
@@ -181,6 +182,15 @@ namespace UnityEngine
             float x = (d.x / (d.z * halfWidth) + 1f) / 2f * Screen.width;
             float y = (d.y / (d.z * Camera.HalfHeight) + 1f) / 2f * Screen.height;
             return new Vector2(x, Screen.height - y);
+        }
+
+        // Turns the camera as a headset's head turn does: the centre of its view points where the GUI point
+        // x y of its straight-ahead view points, until the next Look.
+        public static void Look(Camera camera, float x, float y)
+        {
+            camera.aim = new Vector3();
+            Vector3 d = camera.ScreenPointToRay(new Vector3(x, Screen.height - y, 0f)).direction;
+            camera.aim = new Vector3(d.x / d.z, d.y / d.z, 0f);
         }
 
         public static void Run(float seconds)

@@ -55,6 +55,8 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         internal static readonly float HalfHeight = (float)Math.Tan(Math.PI / 6);
+        // The headset's head turn (Engine.Look): an offset of every ray's direction.
+        internal Vector3 aim;
 
         public static Camera main
         {
@@ -74,7 +76,7 @@ namespace UnityEngine
         public Ray ViewportPointToRay(Vector3 position)
         {
             float halfWidth = HalfHeight * Screen.width / Screen.height;
-            return new Ray(transform.position, new Vector3((position.x * 2f - 1f) * halfWidth, (position.y * 2f - 1f) * HalfHeight, 1f));
+            return new Ray(transform.position, new Vector3((position.x * 2f - 1f) * halfWidth, (position.y * 2f - 1f) * HalfHeight, 1f) + aim);
         }
     }
 
