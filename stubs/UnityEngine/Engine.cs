@@ -188,9 +188,7 @@ namespace UnityEngine
         // x y of its straight-ahead view points, until the next Look.
         public static void Look(Camera camera, float x, float y)
         {
-            camera.aim = new Vector3();
-            Vector3 d = camera.ScreenPointToRay(new Vector3(x, Screen.height - y, 0f)).direction;
-            camera.aim = new Vector3(d.x / d.z, d.y / d.z, 0f);
+            camera.aim = camera.Straight(new Vector3(x / Screen.width, 1f - y / Screen.height, 0f)) - new Vector3(0f, 0f, 1f);
         }
 
         public static void Run(float seconds)

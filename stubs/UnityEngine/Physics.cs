@@ -75,8 +75,14 @@ namespace UnityEngine
 
         public Ray ViewportPointToRay(Vector3 position)
         {
+            return new Ray(transform.position, Straight(position) + aim);
+        }
+
+        // The direction through a viewport point of the straight-ahead view, with z = 1.
+        internal Vector3 Straight(Vector3 position)
+        {
             float halfWidth = HalfHeight * Screen.width / Screen.height;
-            return new Ray(transform.position, new Vector3((position.x * 2f - 1f) * halfWidth, (position.y * 2f - 1f) * HalfHeight, 1f) + aim);
+            return new Vector3((position.x * 2f - 1f) * halfWidth, (position.y * 2f - 1f) * HalfHeight, 1f);
         }
     }
 
