@@ -148,6 +148,7 @@ public class LevelTests
     public static IEnumerable<object[]> Bands()
     {
         int[][] lows = { new[] { 24, 29, 32, 36 }, new[] { 39, 45, 53, 58 }, new[] { 53, 62, 71, 80 }, new[] { 65, 70, 75, 80 }, new[] { 66, 77, 88, 99 }, new[] { 70, 77, 82, 88 }, new[] { 77, 82, 86, 90 }, new[] { 82, 88, 92, 97 }, new[] { 88, 92, 97, 101 } };
+        int[] highs = { 40, 65, 89, 100, 110, 110, 110, 110, 110 };
         for (int mission = 1; mission <= 9; mission++)
         {
             yield return new object[] { mission, lows[mission - 1][0] - 1, 1 };
@@ -155,6 +156,9 @@ public class LevelTests
             {
                 yield return new object[] { mission, lows[mission - 1][band], band + 2 };
             }
+            // Mend: the old upper limit of the top band, and a count above it, graded nothing.
+            yield return new object[] { mission, highs[mission - 1], 5 };
+            yield return new object[] { mission, highs[mission - 1] + 1, 5 };
         }
     }
 
@@ -175,10 +179,13 @@ public class LevelTests
         Assert.False(GameObject.Find("loopingbahn_zug1").GetComponent<Animation>().enabled);
     }
 
-    [Fact]
-    public void PauseStopsTapAndTimeThenResumeRestartAndMenu()
+    // Mend: resuming, by the button or the back key, turned the sound on even when it was off.
+    [Theory]
+    [InlineData("True", 1f)]
+    [InlineData("False", 0f)]
+    public void PauseStopsTapAndTimeThenResumeRestartAndMenu(string soundOn, float volume)
     {
-        Game game = Level(2);
+        Game game = Level(2, more: ("SoundOn", soundOn));
         tap rig = GameObject.Find("cam2").GetComponent<tap>();
         Escape();
         Assert.True(SimpleGUI.IsPause && MouseLock.pause && !rig.enabled);
@@ -187,6 +194,10 @@ public class LevelTests
         Assert.Contains("ads: ShowBanner\nads: showUnityHeyzap", game.Events);
         Press("customStyles[3]");
         Assert.True(!SimpleGUI.IsPause && rig.enabled && Time.timeScale == 1f);
+        Assert.Equal(volume, AudioListener.volume);
+        Escape();
+        Escape();
+        Assert.Equal((false, volume), (SimpleGUI.IsPause, AudioListener.volume));
         Press("customStyles[0]");
         Assert.True(SimpleGUI.IsPause);
         game.Forget();
@@ -263,18 +274,27 @@ public class LevelTests
     }
 
     [Theory]
-    [InlineData(0, "False", 1, "AdScene", 1)]
-    [InlineData(0, "True", 1, "Level1", 1)]
-    [InlineData(24, "False", 1, "AdScene", 1)]
-    [InlineData(24, "True", 2, "Level1", 3)]
-    public void DualModeReloadsOrGoesToTheNextLevelByItself(int hits, string adsFree, int cleared, string scene, int mission)
+    [InlineData(1, 0, "False", 1, "AdScene", 1)]
+    [InlineData(1, 0, "True", 1, "Level1", 1)]
+    [InlineData(1, 24, "False", 1, "AdScene", 1)]
+    [InlineData(1, 24, "True", 2, "Level1", 3)]
+    [InlineData(9, 101, "False", 1, "Level1", 9)]
+    public void DualModeReloadsOrGoesToTheNextLevelByItself(int level, int hits, string adsFree, int cleared, string scene, int mission)
     {
-        Game game = Level(1, "True", more: Enumerable.Range(2, cleared - 1).Select(n => ("Level" + n + "Clear", (object)"True")).Append(("AdsFree", adsFree)).ToArray());
-        Finish(hits);
+        Game game = Level(level, "True", more: Enumerable.Range(2, cleared - 1).Select(n => ("Level" + n + "Clear", (object)"True")).Append(("AdsFree", adsFree)).ToArray());
+        tap.count = hits;
+        Ride(31f);
+        // A tap on the screen in the frame that grades the run.
+        for (; tap.starter; Engine.Frame())
+        {
+            Engine.Click(1f, 1f);
+        }
         Assert.True(Shows("texture reloading"));
         game.Forget();
         Wait(2f);
         Assert.Contains("scene: " + scene, game.Events);
+        // Mend: each GUI pass queued one more load, so that frame's two passes loaded twice.
+        Assert.Equal(scene == "Level1" ? 1 : 0, game.Events.Split("scene: ")[0].Split("audio: Play GUI").Length - 1);
         Assert.Equal(mission, PlayerPrefs.GetInt("Mission"));
     }
 

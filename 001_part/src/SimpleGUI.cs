@@ -245,7 +245,7 @@ void Start ()
 				MouseLock.pause=false;
 				
 				Time.timeScale=1;
-				AudioListener.volume=1;
+				AudioListener.volume=PlayerPrefs.GetString("SoundOn")=="False" ? 0 : 1;
 				
 				if(PlayerPrefs.GetString("AdsFree") == "False")
 				{
@@ -378,7 +378,7 @@ void Start ()
 					}
 					if(PlayerPrefs.GetString("SoundOn")=="False"){
 					GetComponent<AudioSource>().Stop();
-					AudioListener.volume=1;
+					AudioListener.volume=0;
 					}
 
 					Time.timeScale = 1;
@@ -757,10 +757,13 @@ void Start ()
 							{
 								// With ads on, the reload goes through "AdScene"; with ads off,
 								// the current scene reloads. Either happens after a 1-second
-								// Invoke delay.
+								// Invoke delay, queued once while the screen stays up.
+								if (!IsInvoking ("reloadingscene"))
+								{
 								Invoke ("reloadingscene", 1);
+								}
 							} 
-							else 
+							else if (!IsInvoking ("reloadingCurrent"))
 							{
 							Invoke ("reloadingCurrent", 1);
 							}
@@ -976,7 +979,10 @@ void Start ()
 						
 						// In dual mode, final clear always goes through mission(), whatever the
 						// ads setting.
+						if (!IsInvoking ("mission"))
+						{
 						Invoke ("mission", 1);
+						}
 					}
 				}
 
@@ -1006,7 +1012,7 @@ void Start ()
 					}
 					if (PlayerPrefs.GetString ("SoundOn") == "False") {
 						GetComponent<AudioSource> ().Stop ();
-						AudioListener.volume = 1;
+						AudioListener.volume = 0;
 					}
 					Time.timeScale = 1;
 
@@ -1266,8 +1272,11 @@ void Start ()
 						// advances progress and reloads the scene.
 						if (PlayerPrefs.GetString ("AdsFree") == "False") 
 						{
+						if (!IsInvoking ("reloadingscene"))
+						{
 						Invoke ("reloadingscene", 1);
-						} else 
+						}
+						} else if (!IsInvoking ("mission"))
 						{
 
 							Invoke("mission",1);

@@ -402,10 +402,10 @@ public class tap:MonoBehaviour {
 
 
 
-            if (PlayerPrefs.GetString("DualMode") == "False") {
+            if (PlayerPrefs.GetString("DualMode") == "False" && Input.touchCount > 0) {
 
-                // In single-screen touch mode only the first touch is used. Its screen position is
-                // turned into a ray from the main camera.
+                // In single-screen touch mode only the first touch is used, while a finger is on
+                // the screen. Its screen position is turned into a ray from the main camera.
                 ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
 
                 if (Physics.Raycast(ray, out hit, 50)) {
@@ -566,10 +566,10 @@ public class tap:MonoBehaviour {
             // second collision with the trigger in the same run does not grade again or save
             // again. Each mission block checks it, so only the first matching block acts.
             if (PlayerPrefs.GetInt("Mission") == 1 && starter == true) { //LEVEL 1
-                // Mission 1 clears from 24 to 40 hits. Bands: 24 to 28 gives star2, 29 to 31 gives
-                // star3, 32 to 35 gives star4, and 36 to 39 gives star5. For example, 30 hits
+                // Mission 1 clears from 24 hits. Bands: 24 to 28 gives star2, 29 to 31 gives
+                // star3, 32 to 35 gives star4, and 36 or more gives star5. For example, 30 hits
                 // saves Level1Clear and sets star3.
-                if (count >= 24 && count <= 40) {
+                if (count >= 24) {
                     PlayerPrefs.SetString("Level1Clear", "True");
                     PlayerPrefs.Save();
 
@@ -586,7 +586,7 @@ public class tap:MonoBehaviour {
                         SimpleGUI.levelcomplete = true;
                         star4 = true;
                     }
-                    else if (count >= 36 && count < 40) {
+                    else if (count >= 36) {
                         SimpleGUI.levelcomplete = true;
                         star5 = true;
                     }
@@ -604,9 +604,9 @@ public class tap:MonoBehaviour {
 
 
             if (PlayerPrefs.GetInt("Mission") == 2 && starter == true) { //LEVEL 2
-                // Mission 2 clears from 39 to 65 hits. Bands: 39 to 44 gives star2, 45 to 52 gives
-                // star3, 53 to 57 gives star4, and 58 to 64 gives star5.
-                if (count >= 39 && count <= 65) {
+                // Mission 2 clears from 39 hits. Bands: 39 to 44 gives star2, 45 to 52 gives
+                // star3, 53 to 57 gives star4, and 58 or more gives star5.
+                if (count >= 39) {
                     PlayerPrefs.SetString("Level2Clear", "True");
                     PlayerPrefs.Save();
 
@@ -623,7 +623,7 @@ public class tap:MonoBehaviour {
                         star4 = true;
                         SimpleGUI.levelcomplete = true;
                     }
-                    else if (count >= 58 && count < 65) {
+                    else if (count >= 58) {
                         star5 = true;
                         SimpleGUI.levelcomplete = true;
                     }
@@ -639,9 +639,9 @@ public class tap:MonoBehaviour {
 
 
             if (PlayerPrefs.GetInt("Mission") == 3 && starter == true) { //LEVEL 3
-                // Mission 3 clears from 53 to 89 hits, in bands of 9. Bands: 53 to 61, 62 to 70,
-                // 71 to 79 and 80 to 88 give star2 to star5.
-                if (count >= 53 && count <= 89) {
+                // Mission 3 clears from 53 hits. Bands: 53 to 61, 62 to 70,
+                // 71 to 79 and 80 or more give star2 to star5.
+                if (count >= 53) {
                     PlayerPrefs.SetString("Level3Clear", "True");
                     PlayerPrefs.Save();
 
@@ -658,7 +658,7 @@ public class tap:MonoBehaviour {
                         star4 = true;
                         SimpleGUI.levelcomplete = true;
                     }
-                    else if (count >= 80 && count < 89) {
+                    else if (count >= 80) {
                         star5 = true;
                         SimpleGUI.levelcomplete = true;
                     }
@@ -674,9 +674,9 @@ public class tap:MonoBehaviour {
 
 
             if (PlayerPrefs.GetInt("Mission") == 4 && starter == true) { //LEVEL 4
-                // Mission 4 clears from 65 to 100 hits. Bands: 65 to 69, 70 to 74 and 75 to 79
-                // give star2 to star4. 80 to 99 gives star5.
-                if (count >= 65 && count <= 100) {
+                // Mission 4 clears from 65 hits. Bands: 65 to 69, 70 to 74 and 75 to 79
+                // give star2 to star4. 80 or more gives star5.
+                if (count >= 65) {
                     PlayerPrefs.SetString("Level4Clear", "True");
                     PlayerPrefs.Save();
 
@@ -693,7 +693,7 @@ public class tap:MonoBehaviour {
                         star4 = true;
                         SimpleGUI.levelcomplete = true;
                     }
-                    else if (count >= 80 && count < 100) {
+                    else if (count >= 80) {
                         star5 = true;
                         SimpleGUI.levelcomplete = true;
                     }
@@ -710,9 +710,9 @@ public class tap:MonoBehaviour {
 
 
             if (PlayerPrefs.GetInt("Mission") == 5 && starter == true) { //LEVEL 5
-                // Mission 5 clears from 66 to 110 hits, in bands of 11. Bands: 66 to 76, 77 to 87,
-                // 88 to 98 and 99 to 109 give star2 to star5.
-                if (count >= 66 && count <= 110) {
+                // Mission 5 clears from 66 hits. Bands: 66 to 76, 77 to 87,
+                // 88 to 98 and 99 or more give star2 to star5.
+                if (count >= 66) {
                     PlayerPrefs.SetString("Level5Clear", "True");
                     PlayerPrefs.Save();
 
@@ -729,7 +729,7 @@ public class tap:MonoBehaviour {
                         star4 = true;
                         SimpleGUI.levelcomplete = true;
                     }
-                    else if (count >= 99 && count < 110) {
+                    else if (count >= 99) {
                         star5 = true;
                         SimpleGUI.levelcomplete = true;
                     }
@@ -747,9 +747,9 @@ public class tap:MonoBehaviour {
 
 
             if (PlayerPrefs.GetInt("Mission") == 6 && starter == true) { //LEVEL 6
-                // Mission 6 clears from 70 to 110 hits. Bands: 70 to 76, 77 to 81, 82 to 87 and 88
-                // to 109 give star2 to star5.
-                if (count >= 70 && count <= 110) {
+                // Mission 6 clears from 70 hits. Bands: 70 to 76, 77 to 81, 82 to 87 and 88
+                // or more give star2 to star5.
+                if (count >= 70) {
                     PlayerPrefs.SetString("Level6Clear", "True");
                     PlayerPrefs.Save();
 
@@ -766,7 +766,7 @@ public class tap:MonoBehaviour {
                         star4 = true;
                         SimpleGUI.levelcomplete = true;
                     }
-                    else if (count >= 88 && count < 110) {
+                    else if (count >= 88) {
                         star5 = true;
                         SimpleGUI.levelcomplete = true;
                     }
@@ -783,9 +783,9 @@ public class tap:MonoBehaviour {
 
 
             if (PlayerPrefs.GetInt("Mission") == 7 && starter == true) { //LEVEL 7
-                // Mission 7 clears from 77 to 110 hits. Bands: 77 to 81, 82 to 85, 86 to 89 and 90
-                // to 109 give star2 to star5.
-                if (count >= 77 && count <= 110) {
+                // Mission 7 clears from 77 hits. Bands: 77 to 81, 82 to 85, 86 to 89 and 90
+                // or more give star2 to star5.
+                if (count >= 77) {
                     PlayerPrefs.SetString("Level7Clear", "True");
                     PlayerPrefs.Save();
 
@@ -802,7 +802,7 @@ public class tap:MonoBehaviour {
                         star4 = true;
                         SimpleGUI.levelcomplete = true;
                     }
-                    else if (count >= 90 && count < 110) {
+                    else if (count >= 90) {
                         star5 = true;
                         SimpleGUI.levelcomplete = true;
                     }
@@ -820,9 +820,9 @@ public class tap:MonoBehaviour {
 
 
             if (PlayerPrefs.GetInt("Mission") == 8 && starter == true) { //LEVEL 8
-                // Mission 8 clears from 82 to 110 hits. Bands: 82 to 87, 88 to 91, 92 to 96 and 97
-                // to 109 give star2 to star5.
-                if (count >= 82 && count <= 110) {
+                // Mission 8 clears from 82 hits. Bands: 82 to 87, 88 to 91, 92 to 96 and 97
+                // or more give star2 to star5.
+                if (count >= 82) {
                     PlayerPrefs.SetString("Level8Clear", "True");
                     PlayerPrefs.Save();
 
@@ -839,7 +839,7 @@ public class tap:MonoBehaviour {
                         star4 = true;
                         SimpleGUI.levelcomplete = true;
                     }
-                    else if (count >= 97 && count < 110) {
+                    else if (count >= 97) {
                         star5 = true;
                         SimpleGUI.levelcomplete = true;
                     }
@@ -858,7 +858,7 @@ public class tap:MonoBehaviour {
             // Mission 9 is graded like the others. It raises finallevelclear instead of
             // levelcomplete, so the GUI can show a different end screen after the last mission.
             if (PlayerPrefs.GetInt("Mission") == 9 && starter == true) { //LEVEL 9
-                if (count >= 88 && count <= 110) {
+                if (count >= 88) {
                     PlayerPrefs.SetString("Level9Clear", "True");
                     PlayerPrefs.Save();
 
@@ -875,7 +875,7 @@ public class tap:MonoBehaviour {
                         star4 = true;
                         SimpleGUI.finallevelclear = true;
                     }
-                    else if (count >= 101 && count < 110) {
+                    else if (count >= 101) {
                         star5 = true;
                         SimpleGUI.finallevelclear = true;
                     }

@@ -343,6 +343,11 @@ namespace UnityEngine
             timers.Add(new Timer { due = Time.time + delay, owner = owner, method = method });
         }
 
+        internal static bool Scheduled(MonoBehaviour owner, string method)
+        {
+            return timers.Any(t => t.owner == owner && t.method == method);
+        }
+
         internal static void Destroy(GameObject target, float delay)
         {
             if (delay <= 0f)

@@ -63,6 +63,11 @@ namespace UnityEngine
             Engine.Schedule(this, time, methodName);
         }
 
+        public bool IsInvoking(string methodName)
+        {
+            return Engine.Scheduled(this, methodName);
+        }
+
         public void StartCoroutine(string methodName)
         {
             Engine.Step(this, (System.Collections.IEnumerator)Engine.Call(this, methodName));

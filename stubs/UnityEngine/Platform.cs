@@ -112,6 +112,12 @@ namespace UnityEngine
             return Engine.key == key;
         }
 
+        // A touch of this frame is one with taps.
+        public static int touchCount
+        {
+            get { return Engine.touch.tapCount > 0 ? 1 : 0; }
+        }
+
         // With no touch this frame, an empty touch (no taps).
         public static Touch GetTouch(int index)
         {
