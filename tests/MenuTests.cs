@@ -141,7 +141,8 @@ public class MenuTests
     [Fact]
     public void LevelPickerSetsTheMissionShowsTheLoadingBarAndLoadsLevel1()
     {
-        new Game(prefs: new (string, object)[] { ("Level1Clear", "True"), ("Mission", 1), ("DualMode", "False") });
+        // Mend: a stored mission other than the one before the level (3 here) stayed set.
+        new Game(prefs: new (string, object)[] { ("Level1Clear", "True"), ("Mission", 3), ("DualMode", "False") });
         mainmenu.control1 = true;
         mainmenu.selectionscreen = true;
         Engine.Frame();
@@ -160,9 +161,9 @@ public class MenuTests
     [Theory]
     [InlineData(0, 5, "customStyles[15]", 1)]
     [InlineData(1, 1, "customStyles[16]", 2)]
-    [InlineData(1, 3, "customStyles[16]", 3)]
+    [InlineData(1, 3, "customStyles[16]", 2)]
     [InlineData(8, 8, "customStyles[23]", 9)]
-    public void LevelPickerLocksUnclearedLevelsAndAdvancesMissionOnlyFromTheOneBefore(int cleared, int mission, string level, int after)
+    public void LevelPickerLocksUnclearedLevelsAndSetsTheMissionOfTheLevel(int cleared, int mission, string level, int after)
     {
         new Game(prefs: Enumerable.Range(1, cleared).Select(n => ("Level" + n + "Clear", (object)"True")).Append(("Mission", mission)).ToArray());
         mainmenu.control1 = true;

@@ -881,10 +881,9 @@ public class mainmenu : MonoBehaviour {
                 {
                     if (PlayerPrefs.GetString("DualMode") == "True")
                     {
-                        // Mission is raised to 2 only if it is currently 1. If it is anything else
-                        // it is left unchanged, so picking this level from another mission value
-                        // keeps that value.
-                        if (PlayerPrefs.GetInt("Mission") == 1)
+                        // Mission is set to 2 unless it already is, whatever mission was played
+                        // before, so the shared scene plays this level.
+                        if (PlayerPrefs.GetInt("Mission") != 2)
                         {
 
                             PlayerPrefs.SetInt("Mission", 2);
@@ -901,7 +900,7 @@ public class mainmenu : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetString("DualMode") == "False")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 1)
+                        if (PlayerPrefs.GetInt("Mission") != 2)
                         {
 
                             PlayerPrefs.SetInt("Mission", 2);
@@ -929,9 +928,9 @@ public class mainmenu : MonoBehaviour {
                 {
                     if (PlayerPrefs.GetString("DualMode") == "True")
                     {
-                        // Each later level follows the same rule: Mission advances by one only
-                        // from the value directly before it.
-                        if (PlayerPrefs.GetInt("Mission") == 2)
+                        // Each later level follows the same rule: Mission is set to that level's
+                        // number.
+                        if (PlayerPrefs.GetInt("Mission") != 3)
                         {
 
                             PlayerPrefs.SetInt("Mission", 3);
@@ -948,7 +947,7 @@ public class mainmenu : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetString("DualMode") == "False")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 2)
+                        if (PlayerPrefs.GetInt("Mission") != 3)
                         {
 
                             PlayerPrefs.SetInt("Mission", 3);
@@ -976,7 +975,7 @@ public class mainmenu : MonoBehaviour {
                 {
                     if (PlayerPrefs.GetString("DualMode") == "True")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 3)
+                        if (PlayerPrefs.GetInt("Mission") != 4)
                         {
 
                             PlayerPrefs.SetInt("Mission", 4);
@@ -993,7 +992,7 @@ public class mainmenu : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetString("DualMode") == "False")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 3)
+                        if (PlayerPrefs.GetInt("Mission") != 4)
                         {
 
                             PlayerPrefs.SetInt("Mission", 4);
@@ -1021,7 +1020,7 @@ public class mainmenu : MonoBehaviour {
                 {
                     if (PlayerPrefs.GetString("DualMode") == "True")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 4)
+                        if (PlayerPrefs.GetInt("Mission") != 5)
                         {
 
                             PlayerPrefs.SetInt("Mission", 5);
@@ -1038,7 +1037,7 @@ public class mainmenu : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetString("DualMode") == "False")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 4)
+                        if (PlayerPrefs.GetInt("Mission") != 5)
                         {
 
                             PlayerPrefs.SetInt("Mission", 5);
@@ -1066,7 +1065,7 @@ public class mainmenu : MonoBehaviour {
                 {
                     if (PlayerPrefs.GetString("DualMode") == "True")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 5)
+                        if (PlayerPrefs.GetInt("Mission") != 6)
                         {
 
                             PlayerPrefs.SetInt("Mission", 6);
@@ -1083,7 +1082,7 @@ public class mainmenu : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetString("DualMode") == "False")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 5)
+                        if (PlayerPrefs.GetInt("Mission") != 6)
                         {
 
                             PlayerPrefs.SetInt("Mission", 6);
@@ -1111,7 +1110,7 @@ public class mainmenu : MonoBehaviour {
                 {
                     if (PlayerPrefs.GetString("DualMode") == "True")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 6)
+                        if (PlayerPrefs.GetInt("Mission") != 7)
                         {
 
                             PlayerPrefs.SetInt("Mission", 7);
@@ -1128,7 +1127,7 @@ public class mainmenu : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetString("DualMode") == "False")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 6)
+                        if (PlayerPrefs.GetInt("Mission") != 7)
                         {
 
                             PlayerPrefs.SetInt("Mission", 7);
@@ -1156,7 +1155,7 @@ public class mainmenu : MonoBehaviour {
                 {
                     if (PlayerPrefs.GetString("DualMode") == "True")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 7)
+                        if (PlayerPrefs.GetInt("Mission") != 8)
                         {
 
                             PlayerPrefs.SetInt("Mission", 8);
@@ -1173,7 +1172,7 @@ public class mainmenu : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetString("DualMode") == "False")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 7)
+                        if (PlayerPrefs.GetInt("Mission") != 8)
                         {
 
                             PlayerPrefs.SetInt("Mission", 8);
@@ -1201,7 +1200,7 @@ public class mainmenu : MonoBehaviour {
                 {
                     if (PlayerPrefs.GetString("DualMode") == "True")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 8)
+                        if (PlayerPrefs.GetInt("Mission") != 9)
                         {
 
                             PlayerPrefs.SetInt("Mission", 9);
@@ -1218,7 +1217,7 @@ public class mainmenu : MonoBehaviour {
                     }
                     else if (PlayerPrefs.GetString("DualMode") == "False")
                     {
-                        if (PlayerPrefs.GetInt("Mission") == 8)
+                        if (PlayerPrefs.GetInt("Mission") != 9)
                         {
 
                             PlayerPrefs.SetInt("Mission", 9);
