@@ -144,13 +144,18 @@ sealed class Game
         Engine.Frame();
     }
 
-    // Runs frames until the finish has been graded, returning that frame's screen.
-    public static List<string> Finish(int count)
+    // Runs frames until the finish has been graded, returning that frame's screen; tapping, with a tap
+    // on the screen in each of those frames.
+    public static List<string> Finish(int count, bool tapping = false)
     {
         tap.count = count;
         Ride(31f);
         for (int i = 0; i < 90 && tap.starter; i++)
         {
+            if (tapping)
+            {
+                Engine.Click(1f, 1f);
+            }
             Engine.Frame();
         }
         return Drawn;

@@ -282,18 +282,12 @@ public class LevelTests
     public void DualModeReloadsOrGoesToTheNextLevelByItself(int level, int hits, string adsFree, int cleared, string scene, int mission)
     {
         Game game = Level(level, "True", more: Enumerable.Range(2, cleared - 1).Select(n => ("Level" + n + "Clear", (object)"True")).Append(("AdsFree", adsFree)).ToArray());
-        tap.count = hits;
-        Ride(31f);
-        // A tap on the screen in the frame that grades the run.
-        for (; tap.starter; Engine.Frame())
-        {
-            Engine.Click(1f, 1f);
-        }
+        Finish(hits, tapping: true);
         Assert.True(Shows("texture reloading"));
         game.Forget();
         Wait(2f);
         Assert.Contains("scene: " + scene, game.Events);
-        // Mend: each GUI pass queued one more load, so that frame's two passes loaded twice.
+        // Mend: each GUI pass queued one more load, so a tapped frame, with two passes, loaded twice.
         Assert.Equal(scene == "Level1" ? 1 : 0, game.Events.Split("scene: ")[0].Split("audio: Play GUI").Length - 1);
         Assert.Equal(mission, PlayerPrefs.GetInt("Mission"));
     }
