@@ -56,10 +56,10 @@ public class mainmenu : MonoBehaviour {
 	public Texture Next;
 
 	private Rect BigSingleview;
-	private Rect SamllSingleview;
+	private Rect SmallSingleview;
 	private Rect Single;
 	private Rect BigDoubleview;
-	private Rect SamllDoubleview;
+	private Rect SmallDoubleview;
 	private Rect Double;
 
 
@@ -199,10 +199,10 @@ public class mainmenu : MonoBehaviour {
 
 		// The view-mode cards keep a 277:241 aspect ratio. At 1280 px width they are 320 px wide
 		// and about 278 px high.
-		SamllDoubleview=new Rect(Screen.width*0.56f,Screen.height*0.15f,Screen.width*0.25f,Screen.width*0.25f*241/277f);
+		SmallDoubleview=new Rect(Screen.width*0.56f,Screen.height*0.15f,Screen.width*0.25f,Screen.width*0.25f*241/277f);
 		BigDoubleview=new Rect(Screen.width*0.56f-Screen.width*0.005f,Screen.height*0.15f-Screen.width*0.005f,Screen.width*0.26f,Screen.width*0.26f*241/277f);
 
-		SamllSingleview=new Rect(Screen.width*0.21f,Screen.height*0.15f,Screen.width*0.25f,Screen.width*0.25f*241/277f);
+		SmallSingleview=new Rect(Screen.width*0.21f,Screen.height*0.15f,Screen.width*0.25f,Screen.width*0.25f*241/277f);
 		BigSingleview=new Rect(Screen.width*0.21f-Screen.width*0.005f,Screen.height*0.15f-Screen.width*0.005f,Screen.width*0.26f,Screen.width*0.26f*241/277f);
 
 		smallexit=new Rect (Screen.width*0.85f,Screen.height*0.14f,Screen.width*0.11f,Screen.width*0.11f*152/152f);
@@ -495,25 +495,25 @@ public class mainmenu : MonoBehaviour {
 			playRect=smallPlayRect;
 		}
 		
-		Single=SamllSingleview;
-		if (SamllSingleview.Contains(Event.current.mousePosition))
+		Single=SmallSingleview;
+		if (SmallSingleview.Contains(Event.current.mousePosition))
 		{
 			Single=BigSingleview;
 		}
 		else		
 		{
-			Single=SamllSingleview;
+			Single=SmallSingleview;
 		}
 
 
-		Double=SamllDoubleview;
-		if (SamllDoubleview.Contains(Event.current.mousePosition))
+		Double=SmallDoubleview;
+		if (SmallDoubleview.Contains(Event.current.mousePosition))
 		{
 			Double=BigDoubleview;
 		}
 		else		
 		{
-			Double=SamllDoubleview;
+			Double=SmallDoubleview;
 		}
 
 
@@ -1376,7 +1376,7 @@ public class mainmenu : MonoBehaviour {
 		Application.LoadLevel ("Level1"); 
 	}
 
-    System.Collections.IEnumerator LoadALevel(string levelName)
+    IEnumerator LoadALevel(string levelName)
     {
         // Overwrites the AsyncOperation that was stored when the level button was pressed, so the
         // progress bar then reads whichever operation was assigned last.
