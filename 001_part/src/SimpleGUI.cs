@@ -169,8 +169,8 @@ void Start ()
 		smallmenuRectforgameover = new Rect (Screen.width * 0.55f, Screen.height * 0.58f, Screen.width * 0.1f, Screen.width * 0.1f * 152 / 152);
 		bigmenuRectforgameover = new Rect (Screen.width * 0.55f - Screen.width * 0.01f, Screen.height * 0.58f - Screen.width * 0.01f, Screen.width * 0.12f, Screen.width * 0.12f * 152 / 152);
 		IsPause = false;
-		// -1 is SleepTimeout.NeverSleep, which keeps the device screen on during play.
-		Screen.sleepTimeout=-1;
+		// Keeps the device screen on during play.
+		Screen.sleepTimeout=SleepTimeout.NeverSleep;
 		
 		// Only the exact strings "True" and "False" act. A missing key reads as an empty string,
 		// and then the audio is left as it is.

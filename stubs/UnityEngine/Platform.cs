@@ -93,6 +93,11 @@ namespace UnityEngine
         public static int sleepTimeout;
     }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+
     public struct Touch
     {
         // Screen pixels, origin at the bottom left.
