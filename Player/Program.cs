@@ -66,7 +66,7 @@ static class Program
                 Engine.Frame();
                 break;
             case "look":
-                Camera head = GameObject.Find("RCamera")?.GetComponent<Camera>();
+                Camera head = Head();
                 if (head == null)
                 {
                     Console.WriteLine("no dual rig (RCamera) in the scene");
@@ -84,7 +84,7 @@ static class Program
                 Engine.LastScreen.ForEach(Console.WriteLine);
                 break;
             case "objects":
-                Camera view = Camera.main ?? GameObject.Find("RCamera")?.GetComponent<Camera>();
+                Camera view = Camera.main ?? Head();
                 foreach (GameObject o in Engine.SceneObjects())
                 {
                     Vector2? p = Engine.ScreenPoint(o.transform.position, view);
@@ -101,6 +101,12 @@ static class Program
                 Console.WriteLine("unknown command: " + line);
                 break;
         }
+    }
+
+    // The dual rig's headset camera, or null while the dual rig is not active.
+    static Camera Head()
+    {
+        return GameObject.Find("RCamera")?.GetComponent<Camera>();
     }
 
     // The host calling a public method of the object's components, as a UI button does.
