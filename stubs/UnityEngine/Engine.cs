@@ -178,8 +178,7 @@ namespace UnityEngine
             {
                 return null;
             }
-            float halfWidth = Camera.HalfHeight * Screen.width / Screen.height;
-            float x = (d.x / (d.z * halfWidth) + 1f) / 2f * Screen.width;
+            float x = (d.x / (d.z * Camera.HalfWidth) + 1f) / 2f * Screen.width;
             float y = (d.y / (d.z * Camera.HalfHeight) + 1f) / 2f * Screen.height;
             return new Vector2(x, Screen.height - y);
         }

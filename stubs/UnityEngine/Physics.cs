@@ -55,6 +55,12 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         internal static readonly float HalfHeight = (float)Math.Tan(Math.PI / 6);
+
+        internal static float HalfWidth
+        {
+            get { return HalfHeight * Screen.width / Screen.height; }
+        }
+
         // The headset's head turn (Engine.Look): an offset of every ray's direction.
         internal Vector3 aim;
 
@@ -81,8 +87,7 @@ namespace UnityEngine
         // The direction through a viewport point of the straight-ahead view, with z = 1.
         internal Vector3 Straight(Vector3 position)
         {
-            float halfWidth = HalfHeight * Screen.width / Screen.height;
-            return new Vector3((position.x * 2f - 1f) * halfWidth, (position.y * 2f - 1f) * HalfHeight, 1f);
+            return new Vector3((position.x * 2f - 1f) * HalfWidth, (position.y * 2f - 1f) * HalfHeight, 1f);
         }
     }
 
